@@ -1,0 +1,4 @@
+public partial class Movement {
+    public float Speed;
+    private float movex, movey;
+}
