@@ -6,9 +6,6 @@ public partial class Movement : MonoBehaviour {
         movex = Input.GetAxis("Horizontal");
         movey = Input.GetAxis("Vertical");
       
-        Rigidbody2D rigidbody2D = GetComponent<Rigidbody2D>();
-
-
-        rigidbody2D.velocity = new Vector2(movex * Speed, 0);
+        GetComponent<Rigidbody2D>().velocity = new Vector2(movex * Speed, 0);
     }
 }

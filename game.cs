@@ -17,9 +17,9 @@ public class game : MonoBehaviour {
 	public virtual void LaunchCow()
 	{
 		
-		var c = (GameObject) Instantiate(cow[Random.Range(0, cow.Length)], 
-		                                 gameObject.transform.position,
-		                                 Quaternion.identity);
+		var c = Instantiate(cow[Random.Range(0, cow.Length)], 
+		                    gameObject.transform.position,
+		                    Quaternion.identity);
 		c.GetComponent<Rigidbody2D>().AddForce (new Vector2 (Random.Range(x0, x1), Random.Range(y0, y1)), ForceMode2D.Impulse); 
 		Destroy (c, 20);
 	}
