@@ -19,7 +19,7 @@ public class bounce : MonoBehaviour {
     public virtual void OnCollisionEnter2D (Collision2D coll)
     {
 
-        if (!(coll.gameObject.CompareTag("world")))
+        if (!coll.gameObject.CompareTag("world"))
             coll.gameObject.GetComponent<AudioSource>().Play();
 
     }
